@@ -1,0 +1,507 @@
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+
+
+namespace USBConfiguration
+{
+public partial class USBConfigurationForm
+{
+	// ------------------------------------------------------------------------------
+
+	private void bReadButton_Click(object sender, System.EventArgs e)
+	{
+		Errortype error=null;
+		Body_cfg_params body = null;
+		Aircraft_cfg_params aircraft = null;
+		// Button Read Parameter 
+
+			error = new Errortype();
+		  aircraft = new Aircraft_cfg_params();  
+			body= new Body_cfg_params();
+
+			// Tab 0 is the bodypack page and tab 1 the aircraftpack page. Every action handler
+			// branches on this index, so the tab order must not change.
+			switch (TabControl.SelectedIndex)
+			{
+				case 0:	//Body
+					C_Bodypackparameters body_tool=new C_Bodypackparameters();
+					// The combo box index is passed as the device number. With no device selected
+					// it is -1, and the cast turns that into 65535.
+					body_tool.read_params((ushort)this.bUSBCombobox.SelectedIndex, body, error);
+					if (error.status == false)
+					{
+						// copy data to GUI
+						this.StoreBodyToGUI(body);
+
+						// Reselects the tab the data belongs to after the controls are filled.
+						TabControl.SelectedIndex = 0;
+
+                        MessageBox.Show(this, "Parameters are successfully read.", "Information", MessageBoxButtons.OK,MessageBoxIcon.Information,MessageBoxDefaultButton.Button1);
+	
+					}
+					else
+					{
+						// Error
+						this.report_error(error);
+					}
+					break;
+				case 1:	//Aircraft
+					C_Aircraftpackparameters aircraft_tool=new C_Aircraftpackparameters();
+					aircraft_tool.read_params((ushort)this.bUSBCombobox.SelectedIndex, aircraft, error);
+					if (error.status == false)
+					{
+						// copy data to GUI
+						this.StoreAirpackToGUI(aircraft);
+						
+						TabControl.SelectedIndex = 1;
+
+                        System.Windows.Forms.MessageBox.Show(this, "Parameters are successfully read.", "Information", System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Information,System.Windows.Forms.MessageBoxDefaultButton.Button1);
+	
+					}
+					else
+					{
+						// Error
+						this.report_error(error);
+					}
+					break;
+				default:
+					break;
+			}
+
+	} 
+	
+	private void bWriteButton_Click(object sender, System.EventArgs e)
+	{
+		Errortype error=null;
+		Body_cfg_params body = null;
+		Aircraft_cfg_params aircraft = null;
+
+			error = new Errortype();
+			aircraft = new Aircraft_cfg_params();  
+			body= new Body_cfg_params();
+
+			switch (TabControl.SelectedIndex)
+			{
+				case 0:	//Body
+					
+					C_Bodypackparameters body_tool=new C_Bodypackparameters();
+					
+					// copy data from GUI
+                    this.LoadBodyFromGUI(body);
+	
+					// Fresh parameter objects are filled from the controls on every write, so
+					// nothing is carried over from an earlier read.
+					body_tool.write_params((ushort)this.bUSBCombobox.SelectedIndex, body, error);
+					if (error.status == false)
+					{
+						// success
+                        MessageBox.Show(this, "Parameters are successfully written.", "Information", MessageBoxButtons.OK,MessageBoxIcon.Information,MessageBoxDefaultButton.Button1);
+					}
+					else
+					{
+						// Error
+						this.report_error(error);
+					}
+					break;
+				case 1:							//Aircraft
+					
+					C_Aircraftpackparameters aircraft_tool=new C_Aircraftpackparameters();
+					
+					// copy data from GUI
+					this.LoadAirpackFromGUI(aircraft);
+					
+					aircraft_tool.write_params((ushort)this.bUSBCombobox.SelectedIndex, aircraft, error);
+					
+					if (error.status == false)
+					{
+						// success
+                        MessageBox.Show(this, "Parameters are successfully written.", "Information", MessageBoxButtons.OK,MessageBoxIcon.Information,MessageBoxDefaultButton.Button1);
+					}
+					else
+					{
+						// Error
+                        report_error(error);
+					}
+					break;
+				default:
+					break;
+			}
+
+
+	}
+
+	/// <summary>
+	/// Every read, write, save and load failure shows the message text held in the error object.
+	/// </summary>
+	private void report_error(Errortype error)
+	{
+        MessageBox.Show(this, error.message, "Communication Error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+	}
+
+	private void StoreBodyToGUI(Body_cfg_params body_params)
+	{
+		NumericUpDown ID = this.IDnumericUpDown1;
+			decimal id = (decimal)body_params.id;
+			ID.Value = id;
+		
+		NumericUpDown rf_power = this.yRF_PowerNumericUpDown;
+			decimal rf_p = (decimal)body_params.rf_power;
+			rf_power.Value = rf_p;
+
+		NumericUpDown mic = this.yMIC_SensitivityNumericUpDown;
+			decimal mic_s = (decimal)body_params.mic_sensitivity;
+			mic.Value = mic_s;
+
+		NumericUpDown side = this.ySide_ToneNumericUpDown;
+		    // The side-tone spinner runs from -24 to 0, so the stored value is negated for
+		    // display: a stored 12 shows as -12.
+		    decimal side_t = (decimal)(body_params.side_tone * -1);	
+			side.Value = side_t;
+
+		NumericUpDown vol = this.yStartup_VolumeNumericUpDown;
+			decimal volume = (decimal)body_params.startup_volume;
+			vol.Value = volume;
+
+		ComboBox ptt = this.yPTT_SelComboBox1;
+		// A ptt_sel above 1 throws here, since the combo box holds only two entries. The info
+		// labels below are then not updated.
+		ptt.SelectedIndex = (int)body_params.ptt_sel;
+
+		
+		try
+		{		
+			Label sv = this.bv_SVlabel1;
+			// The version string gets a dot after its first and second characters, so "123" shows
+			// as "1.2.3". A string shorter than two characters, or a null one, throws here, and
+			// the catch below leaves all three info labels unchanged.
+			sv.Text = body_params.sv.Insert(1,".").Insert(3,".");
+		
+			Label batt = this.bv_Batterylabel1;
+			batt.Text = body_params.batt_voltage.ToString() + " V";
+
+			Label rssi = this.bv_RSSIlabel1;
+			byte r = body_params.rssi;
+			rssi.Text = r.ToString();
+		} 
+		catch (Exception)
+		{}
+
+	}
+
+	// copy the body data from GUI input
+	private void LoadBodyFromGUI(Body_cfg_params body_params)
+	{
+		int xxx = -1;
+
+		NumericUpDown ID = this.IDnumericUpDown1;	
+		decimal id = ID.Value;
+		// The ID spinner allows 0..9999, which always fits in Int16, so this conversion cannot
+		// overflow.
+		body_params.id = Convert.ToInt16(id);
+		
+		NumericUpDown rf_power = this.yRF_PowerNumericUpDown;
+		decimal rf_p = rf_power.Value;
+		// RF power is limited to 0..127 and mic sensitivity to 0..15 by the spinners, so these
+		// byte conversions stay in range.
+		body_params.rf_power = Convert.ToByte(rf_p);
+
+		NumericUpDown mic = this.yMIC_SensitivityNumericUpDown;
+		decimal mic_s = mic.Value;
+		body_params.mic_sensitivity = Convert.ToByte(mic_s);
+
+		NumericUpDown side = this.ySide_ToneNumericUpDown;
+		decimal xx = (decimal)xxx;
+		// Multiplying by -1 turns the spinner's -24..0 range back into the 0..24 value the unit
+		// stores; -12 becomes 12. Convert.ToByte would throw on a negative, so this sign flip must
+		// stay.
+		decimal side_t = side.Value * xx;	
+		body_params.side_tone = Convert.ToByte(side_t);
+
+		NumericUpDown vol = this.yStartup_VolumeNumericUpDown;
+		decimal volume = vol.Value;
+		body_params.startup_volume = Convert.ToByte(volume);
+
+
+		ComboBox ptt = this.yPTT_SelComboBox1;
+		// With nothing selected, SelectedIndex is -1 and Convert.ToByte throws.
+		body_params.ptt_sel = Convert.ToByte(ptt.SelectedIndex);
+		
+
+            // The version is taken back from the label text, so after a read it holds the dotted
+            // form, or the "x.x.x" placeholder if nothing has been read yet.
+            body_params.sv = this.bv_SVlabel1.Text;
+
+	}
+    
+    private void bSaveButton_Click(object sender, System.EventArgs e)
+    {
+        Errortype error = null;
+        Aircraft_cfg_params aircraft = null;
+        Body_cfg_params body = null;
+
+        error = new Errortype();
+        C_Bodypackparameters body_tool = new C_Bodypackparameters();
+        C_Aircraftpackparameters aircraft_tool = new C_Aircraftpackparameters();
+        body = new Body_cfg_params();
+        aircraft = new Aircraft_cfg_params();
+
+
+        switch (TabControl.SelectedIndex)
+        {
+            case 0:	//Body
+                // Nothing is read from the controls or written when the dialog is cancelled.
+                if (this.bSaveFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                {
+                    this.LoadBodyFromGUI(body);
+
+                    body_tool.save_to_file(this.bSaveFileDialog.FileName, body, error);
+                    if (error.status)
+                    {
+                        this.report_error(error);
+                    }
+                    else
+                    {
+                        MessageBox.Show(this, "Parameters succesfully saved to file.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
+                    }
+                }
+                break;
+            case 1:	//Aircraft
+                if (aSaveFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                {
+                    this.LoadAirpackFromGUI(aircraft);
+
+                    aircraft_tool.save_to_file(this.aSaveFileDialog.FileName, aircraft, error);
+                    if (error.status)
+                    {
+                        this.report_error(error);
+                    }
+                    else
+                    {
+                        MessageBox.Show(this, "Parameters succesfully saved to file.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
+                    }
+                }
+                break;
+            default:
+                break;
+        }
+
+    }
+
+    private void bLoadButton_Click(object sender, System.EventArgs e)
+    {
+        Errortype error = null;
+        Aircraft_cfg_params aircraft = null;
+        Body_cfg_params body = null;
+
+        error = new Errortype();
+        C_Bodypackparameters body_tool = new C_Bodypackparameters();
+        C_Aircraftpackparameters aircraft_tool = new C_Aircraftpackparameters();
+        body = new Body_cfg_params();
+        aircraft = new Aircraft_cfg_params();
+
+        switch (TabControl.SelectedIndex)
+        {
+            case 0:	//Body
+                if (this.bOpenFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                {
+                    body_tool.load_from_file(bOpenFileDialog.FileName, body, error);
+                    // The controls are filled before the error is checked, so they show whatever
+                    // the parameter object holds even when loading failed.
+                    this.StoreBodyToGUI(body);
+
+                    if (error.status)
+                    {
+                        this.report_error(error);
+                    }
+                    else
+                    {
+                        MessageBox.Show(this, "Parameters successfully read from file.", "Information", MessageBoxButtons.OK,MessageBoxIcon.Information,MessageBoxDefaultButton.Button1);
+                    }
+                }
+                break;
+            case 1:	//Aircraft
+                if (aOpenFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                {
+                    aircraft_tool.load_from_file(aOpenFileDialog.FileName, aircraft, error);
+                    // As for the bodypack, the controls are filled before the load error is
+                    // checked.
+                    this.StoreAirpackToGUI(aircraft);
+                    if (error.status)
+                    {
+                        this.report_error(error);
+                    }
+                    else
+                    {
+                        MessageBox.Show(this, "Parameters successfully read from file.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
+                    }
+                }
+                break;
+            default:
+                break;
+        }
+
+    }
+
+    /// <summary>
+    /// A spinner cleared to empty text is reset to 0 when it loses focus, so its value and its text
+    /// agree again.
+    /// </summary>
+    private void bRFPowerNumericUpDown_Validating(object sender, System.ComponentModel.CancelEventArgs e)
+    {
+        int Null = 0;
+        if ((sender as NumericUpDown).Text == "")
+        {
+            (sender as NumericUpDown).Text = "0";
+            decimal Null2 = (decimal)Null;
+            (sender as NumericUpDown).Value = Null2;
+            (sender as NumericUpDown).Update();
+        }
+    }
+
+	private void StoreAirpackToGUI(Aircraft_cfg_params aircraft_params)
+	{
+		NumericUpDown ID = this.aIDnumericUpDown1;
+		decimal id = (decimal)aircraft_params.id;
+		ID.Value = id;
+		
+		NumericUpDown rf_power = this.aRF_PowerNumericUpDown;
+		decimal rf_p = (decimal)aircraft_params.rf_power;
+		rf_power.Value = rf_p;
+
+		NumericUpDown volume = this.aStartup_VolumeNumericUpDown;
+        decimal vol = (decimal)aircraft_params.startup_volume;
+		volume.Value=vol;
+		
+		try {
+            Label sv = this.Av_SVlabel4;
+            // Same dotting as for the bodypack: "123" shows as "1.2.3". A failure leaves the
+            // aircraftpack info labels unchanged.
+            sv.Text = aircraft_params.sv.Insert(1, ".").Insert(3, ".");
+
+            Label batt = this.av_Batterylabel3;
+            batt.Text = aircraft_params.batt_voltage.ToString() + " V";
+
+            Label rssi = this.av_RSSIlabel1;
+            byte r = aircraft_params.rssi;
+            rssi.Text = r.ToString();
+        }
+        catch (Exception)
+        { }
+
+	}
+
+	// copy the aircraftpack data from GUI input
+	private void LoadAirpackFromGUI(Aircraft_cfg_params aircraft_params)
+	{
+		NumericUpDown ID = this.aIDnumericUpDown1;
+		decimal id = ID.Value;
+		aircraft_params.id = Convert.ToInt16(id);
+		
+		NumericUpDown rf_power = this.aRF_PowerNumericUpDown;
+		decimal rf_p = rf_power.Value;
+		aircraft_params.rf_power = Convert.ToByte(rf_p);
+
+		NumericUpDown volume = this.aStartup_VolumeNumericUpDown;
+		decimal vol = volume.Value;
+		aircraft_params.startup_volume = Convert.ToByte(vol); 
+
+	}
+    
+    private void USBConfigurationForm_Load(object sender, System.EventArgs e)
+    {
+        System.String AppTitle = System.Windows.Forms.Application.ProductName;
+        // The window title shows the product name followed by the assembly version.
+        this.Text = AppTitle + " " + System.Reflection.Assembly.GetExecutingAssembly().GetName().Version;
+    }
+
+    #region leere
+    private void bVolumeGroupBox_Enter(object sender, System.EventArgs e)
+    {
+    }
+    private void ySide_ToneLabel_Click(object sender, System.EventArgs e)
+    {
+    }
+    private void aTabPage_Click(object sender, System.EventArgs e)
+    {
+    }
+    private void aSide_ToneLabel_Click(object sender, System.EventArgs e)
+    {
+    }
+    private void groupBox3_Enter(object sender, System.EventArgs e)
+    {
+    }
+    private void yTypeLabel_Click(object sender, System.EventArgs e)
+    {
+    }
+    private void aTypelabel_Click(object sender, System.EventArgs e)
+    {
+    }
+    private void aMIC_SensitivityLabel_Click(object sender, System.EventArgs e)
+    {
+    }
+    private void aRadioGroupBox_Enter(object sender, System.EventArgs e)
+    {
+    }
+    #endregion
+    #region leer
+    private void yGeneralGroupBox_Enter(object sender, System.EventArgs e)
+    {
+    }
+    private void label1_Click(object sender, System.EventArgs e)
+    {
+    }
+    private void yRadioGroupBox_Enter(object sender, System.EventArgs e)
+    {
+    }
+    private void Connectedlabel1_Click(object sender, System.EventArgs e)
+    {
+    }
+    private void yfreq_typeLabel_Click(object sender, System.EventArgs e)
+    {
+    }
+    private void RSSIlabel1_Click(object sender, System.EventArgs e)
+    {
+    }
+    private void aFrequencyComboBox_SelectedIndexChanged(object sender, System.EventArgs e)
+    {
+    }
+    private void bv_Batteylabel1_Click(object sender, System.EventArgs e)
+    {
+    }
+
+    private void aGeneralGroupBox_Enter(object sender, System.EventArgs e)
+    {
+    }
+
+    private void aRF_PowerLabel_Click(object sender, System.EventArgs e)
+    {
+    }
+    private void yFrequencyComboBox_SelectedIndexChanged(object sender, System.EventArgs e)
+    {
+    }
+
+    private void Av_SVlabel4_Click(object sender, System.EventArgs e)
+    {
+    }
+    private void bSaveFileDialog_FileOk(object sender, System.ComponentModel.CancelEventArgs e)
+    {
+    }
+
+    private void aIDnumericUpDown1_ValueChanged(object sender, System.EventArgs e)
+    {
+    }
+    private void listBox1_SelectedIndexChanged(object sender, System.EventArgs e)
+    {
+    }
+    private void label1_Click_1(object sender, System.EventArgs e)
+    {
+    }
+    private void yPTT_SelComboBox1_SelectedIndexChanged(object sender, System.EventArgs e)
+    {
+    }
+
+   #endregion
+	}
+}
