@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using USBConfiguration;
+using _OVERLAPPED = System.Threading.NativeOverlapped;
 
 /// <summary>
 /// Thin layer over the native USB interface calls plus the program entry point; all SI_ methods
@@ -20,7 +21,7 @@ internal class Module1
     /// Fills p1 with a device handle for device number p0; that handle must later be passed to
     /// SI_Close.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
+    [System.Runtime.InteropServices.DllImport("SiUSBXp.dll", EntryPoint = "SI_Open", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static unsafe extern int SI_Open(uint p0,void** p1);
@@ -29,7 +30,7 @@ internal class Module1
     /// Reports through the two uint pointers how much data is waiting on the open handle, so a read
     /// can be sized or skipped.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
+    [System.Runtime.InteropServices.DllImport("SiUSBXp.dll", EntryPoint = "SI_CheckRXQueue", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static unsafe extern int SI_CheckRXQueue(void* p0, uint* p1, uint* p2);
@@ -37,7 +38,7 @@ internal class Module1
     /// <summary>
     /// Releases a handle obtained from SI_Open; using the handle afterwards is invalid.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
+    [System.Runtime.InteropServices.DllImport("SiUSBXp.dll", EntryPoint = "SI_Close", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static unsafe extern int SI_Close(void* p0);
@@ -55,7 +56,7 @@ internal class Module1
     /// Reads up to p2 bytes into p1 and stores the count actually read in p3; p4 may be null for a
     /// blocking call.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
+    [System.Runtime.InteropServices.DllImport("SiUSBXp.dll", EntryPoint = "SI_Read", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static unsafe extern int SI_Read(
@@ -69,7 +70,7 @@ internal class Module1
     /// Writes p2 bytes from p1 and stores the count written in p3; a count lower than p2 means a
     /// partial write.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
+    [System.Runtime.InteropServices.DllImport("SiUSBXp.dll", EntryPoint = "SI_Write", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static unsafe extern int SI_Write(
@@ -82,7 +83,7 @@ internal class Module1
     /// <summary>
     /// Copies the product string of device number p0 into the p2-byte buffer p1.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
+    [System.Runtime.InteropServices.DllImport("SiUSBXp.dll", EntryPoint = "SI_GetProductString", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static unsafe extern int SI_GetProductString(uint p0, void* p1, uint p2);
@@ -91,7 +92,7 @@ internal class Module1
     /// Stores how many matching devices are attached; device numbers passed to SI_Open range from
     /// zero to that count minus one.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
+    [System.Runtime.InteropServices.DllImport("SiUSBXp.dll", EntryPoint = "SI_GetNumDevices", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static unsafe extern int SI_GetNumDevices(uint* p0);
@@ -100,7 +101,7 @@ internal class Module1
     /// Windows Forms requires a single-threaded apartment on the UI thread.
     /// </summary>
     [System.STAThread]
-    internal static int main(string[] args)
+    internal static int Main(string[] args)
     {
         int nRetVal = 0;
 

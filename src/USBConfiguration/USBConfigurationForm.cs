@@ -132,6 +132,26 @@ public partial class USBConfigurationForm
 
 	}
 
+	private unsafe void bSearchUSBButton_Click(object sender, System.EventArgs e)
+	{
+		Errortype error = new Errortype();
+		uint num_devices = 0;
+
+		this.bUSBCombobox.Items.Clear();
+		if (Module1.SI_GetNumDevices(&num_devices) == 0)
+		{
+			// The entry's index is the device number that Read and Write pass on.
+			for (uint i = 0; i < num_devices; i++)
+			{
+				this.bUSBCombobox.Items.Add(new CParameter((ushort)i).GetProductID(error));
+			}
+		}
+		if (this.bUSBCombobox.Items.Count > 0)
+		{
+			this.bUSBCombobox.SelectedIndex = 0;
+		}
+	}
+
 	/// <summary>
 	/// Every read, write, save and load failure shows the message text held in the error object.
 	/// </summary>
@@ -225,7 +245,6 @@ public partial class USBConfigurationForm
 
 
 		ComboBox ptt = this.yPTT_SelComboBox1;
-		// With nothing selected, SelectedIndex is -1 and Convert.ToByte throws.
 		body_params.ptt_sel = Convert.ToByte(ptt.SelectedIndex);
 		
 

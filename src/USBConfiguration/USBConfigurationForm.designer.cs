@@ -330,6 +330,7 @@ namespace USBConfiguration
             this.yPTT_SelComboBox1.Items.AddRange(new object[] {
 			"Aircraft Switch",
 			"Microphone Switch"});
+            this.yPTT_SelComboBox1.SelectedIndex = 0;
             this.yPTT_SelComboBox1.Location = new System.Drawing.Point(127, 150);
             this.yPTT_SelComboBox1.MaxDropDownItems = 2;
             this.yPTT_SelComboBox1.Name = "yPTT_SelComboBox1";
