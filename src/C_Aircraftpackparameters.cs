@@ -39,14 +39,16 @@ internal class C_Aircraftpackparameters
                 aircraft_params.rf_power = Convert.ToByte(Reader.ReadElementString("RF_Power"));
                 aircraft_params.startup_volume = Convert.ToByte(Reader.ReadElementString("Startup_Volume"));
                 Reader.ReadEndElement();
-                // Only reached on success; an exception leaves the reader open.
-                Reader.Close();
-
             }
             catch (Exception)
             {
                 error.status = true;
                 error.message = "An error occured while reading a parameter file."; 
+            }
+            finally
+            {
+                if (Reader != null)
+                    Reader.Close();
             }
         }
     }
@@ -103,8 +105,7 @@ internal class C_Aircraftpackparameters
             {
                 try
                 {
-                    // A FormatException stops the remaining reads and is swallowed, so later
-                    // fields keep their old values without setting the error flag.
+                    // A FormatException stops the remaining reads and sets the error flag.
                     aircraft_params.id = Convert.ToInt16(param.read(52, error));
                     aircraft_params.rf_power = Convert.ToByte(param.read(55, error));
                     aircraft_params.startup_volume = Convert.ToByte(param.read(58, error));
@@ -122,6 +123,11 @@ internal class C_Aircraftpackparameters
                 }
                 catch(FormatException)
                 {
+                    if (!error.status)
+                    {
+                        error.status = true;
+                        error.message = "An error occured while communicating with the device.";
+                    }
                 }
                 
 

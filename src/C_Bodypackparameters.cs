@@ -44,13 +44,16 @@ class C_Bodypackparameters
             body_params.side_tone=Convert.ToByte(inputFile.ReadElementString("Side_Tone"));
             body_params.mic_sensitivity=Convert.ToByte(inputFile.ReadElementString("Mic_Sensitivity"));
             inputFile.ReadEndElement();
-
-            inputFile.Close();
             }
          catch (System.Exception)
             {
             error.status=true;
             error.message="An error occured while reading a parameter file.";
+            }
+         finally
+            {
+            if(inputFile!=null)
+               inputFile.Close();
             }
       }
    public void save_to_file(string filename,Body_cfg_params body_params,Errortype error)
@@ -120,7 +123,11 @@ class C_Bodypackparameters
             }
             catch (FormatException)
             {
-
+               if (error.status == false)
+               {
+                  error.status = true;
+                  error.message = "An error occured while communicating with the device.";
+               }
             }
         }
         else if(error.status==false)
@@ -133,7 +140,7 @@ class C_Bodypackparameters
    public void write_params(ushort device_index, Body_cfg_params body_params,Errortype error)
       {
       param=new CParameter(device_index);
-      ushort software_version = (ushort)((body_params.sv[0] - 48) * 100 + (body_params.sv[2] - 48) * 10 + (body_params.sv[4] - 48));
+      ushort software_version = (ushort)((body_params.sv[0] - 48) * 100 + (body_params.sv[1] - 48) * 10 + (body_params.sv[2] - 48));
       if(error.status==false)
          {
          if(param.GetProductID(error)=="eab0")

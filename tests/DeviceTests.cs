@@ -18,10 +18,21 @@ public class DeviceTests
         Assert.Equal(new object[] { (short)1234, (byte)100, (byte)5, (byte)8, (byte)12, "123", 3.7m, (byte)80, (byte)1 },
             new object[] { body.id, body.rf_power, body.startup_volume, body.mic_sensitivity, body.side_tone, body.sv, body.batt_voltage, body.rssi, body.ptt_sel });
 
+        // Written back as read_params left it.
+        tool.write_params(0, body, error);
+        Assert.False(error.status, error.message);
+
         foreach (short id in new short[] { 7, 123 })
         {
-            // sv as the form takes it from the version label after a read.
-            var written = new Body_cfg_params { id = id, rf_power = 42, startup_volume = 9, mic_sensitivity = 15, side_tone = 24, ptt_sel = 0, sv = "1.2.3" };
+            // Shown in the form with the version read_params stored, and taken back from it as
+            // the Write button does.
+            var shown = new Body_cfg_params { id = id, rf_power = 42, startup_volume = 9, mic_sensitivity = 15, side_tone = 24, ptt_sel = 0, sv = body.sv };
+            var written = new Body_cfg_params();
+            using (var form = new USBConfiguration.USBConfigurationForm())
+            {
+                FormTests.Call(form, "StoreBodyToGUI", shown);
+                FormTests.Call(form, "LoadBodyFromGUI", written);
+            }
             tool.write_params(0, written, error);
             body = new Body_cfg_params();
             tool.read_params(0, body, error);

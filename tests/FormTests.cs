@@ -13,7 +13,7 @@ public class FormTests
         return (T)typeof(USBConfigurationForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
     }
 
-    static void Call(Form form, string name, object argument)
+    internal static void Call(Form form, string name, object argument)
     {
         typeof(USBConfigurationForm).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new[] { argument });
     }
@@ -69,6 +69,10 @@ public class FormTests
             Call(form, "StoreBodyToGUI", body);
             Assert.False(error.status, error.message);
             Assert.Equal(new decimal[] { 321, 50, 3, -7, 9 }, Spinners(form, names));
+
+            // The side tone label gives the range its spinner takes.
+            var side = Field<NumericUpDown>(form, "ySide_ToneNumericUpDown");
+            Assert.Contains("(" + side.Minimum + "-" + side.Maximum + ")", Field<Label>(form, "ySide_ToneLabel").Text);
         }
 
         File.WriteAllText(file, "<Aicraft_Parameters><Unique_ID>1</Unique_ID></Aicraft_Parameters>");

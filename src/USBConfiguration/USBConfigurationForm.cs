@@ -248,9 +248,9 @@ public partial class USBConfigurationForm
 		body_params.ptt_sel = Convert.ToByte(ptt.SelectedIndex);
 		
 
-            // The version is taken back from the label text, so after a read it holds the dotted
-            // form, or the "x.x.x" placeholder if nothing has been read yet.
-            body_params.sv = this.bv_SVlabel1.Text;
+            // The version is taken back from the label text without its dots, so after a read it
+            // holds the digits read_params stored, or "xxx" if nothing has been read yet.
+            body_params.sv = this.bv_SVlabel1.Text.Replace(".", "");
 
 	}
     
@@ -326,16 +326,15 @@ public partial class USBConfigurationForm
                 if (this.bOpenFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
                     body_tool.load_from_file(bOpenFileDialog.FileName, body, error);
-                    // The controls are filled before the error is checked, so they show whatever
-                    // the parameter object holds even when loading failed.
-                    this.StoreBodyToGUI(body);
-
+                    // The controls are filled only when loading succeeded, so a failed load
+                    // keeps the current settings.
                     if (error.status)
                     {
                         this.report_error(error);
                     }
                     else
                     {
+                        this.StoreBodyToGUI(body);
                         MessageBox.Show(this, "Parameters successfully read from file.", "Information", MessageBoxButtons.OK,MessageBoxIcon.Information,MessageBoxDefaultButton.Button1);
                     }
                 }
@@ -344,15 +343,14 @@ public partial class USBConfigurationForm
                 if (aOpenFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
                     aircraft_tool.load_from_file(aOpenFileDialog.FileName, aircraft, error);
-                    // As for the bodypack, the controls are filled before the load error is
-                    // checked.
-                    this.StoreAirpackToGUI(aircraft);
+                    // As for the bodypack, the controls are filled only when loading succeeded.
                     if (error.status)
                     {
                         this.report_error(error);
                     }
                     else
                     {
+                        this.StoreAirpackToGUI(aircraft);
                         MessageBox.Show(this, "Parameters successfully read from file.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
                     }
                 }

@@ -420,7 +420,7 @@ namespace USBConfiguration
             ySide_ToneLabel.Name = "ySide_ToneLabel";
             ySide_ToneLabel.Size = new System.Drawing.Size(89, 13);
             ySide_ToneLabel.TabIndex = 1;
-            ySide_ToneLabel.Text = "Side Tone (0-24):";
+            ySide_ToneLabel.Text = "Side Tone (-24-0):";
             ySide_ToneLabel.Click += ySide_ToneLabel_Click;
             //
             //yRF_PowerNumericUpDown
