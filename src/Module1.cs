@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using USBConfiguration;
-using _OVERLAPPED = System.Threading.NativeOverlapped;
 
 /// <summary>
 /// Thin layer over the native USB interface calls plus the program entry point; all SI_ methods
@@ -16,15 +15,15 @@ internal class Module1
     [System.Runtime.InteropServices.DllImport("kernel32.dll", EntryPoint = "Sleep", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    public static extern void Sleep(uint p0);
+    public static extern void Sleep(uint milliseconds);
     /// <summary>
-    /// Fills p1 with a device handle for device number p0; that handle must later be passed to
-    /// SI_Close.
+    /// Fills handle with a device handle for device number device_number; that handle must later be
+    /// passed to SI_Close.
     /// </summary>
     [System.Runtime.InteropServices.DllImport("SiUSBXp.dll", EntryPoint = "SI_Open", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    public static unsafe extern int SI_Open(uint p0,void** p1);
+    public static unsafe extern int SI_Open(uint device_number,void** handle);
 
     /// <summary>
     /// Reports through the two uint pointers how much data is waiting on the open handle, so a read
@@ -33,7 +32,7 @@ internal class Module1
     [System.Runtime.InteropServices.DllImport("SiUSBXp.dll", EntryPoint = "SI_CheckRXQueue", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    public static unsafe extern int SI_CheckRXQueue(void* p0, uint* p1, uint* p2);
+    public static unsafe extern int SI_CheckRXQueue(void* handle, uint* bytes_in_queue, uint* queue_status);
     
     /// <summary>
     /// Releases a handle obtained from SI_Open; using the handle afterwards is invalid.
@@ -41,7 +40,7 @@ internal class Module1
     [System.Runtime.InteropServices.DllImport("SiUSBXp.dll", EntryPoint = "SI_Close", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    public static unsafe extern int SI_Close(void* p0);
+    public static unsafe extern int SI_Close(void* handle);
 
     /// <summary>
     /// Millisecond tick count that wraps after about 49.7 days, so compare intervals by unsigned
@@ -53,40 +52,40 @@ internal class Module1
     public static extern uint GetTickCount();
     
     /// <summary>
-    /// Reads up to p2 bytes into p1 and stores the count actually read in p3; p4 may be null for a
-    /// blocking call.
+    /// Reads up to bytes_to_read bytes into buffer and stores the count actually read in
+    /// bytes_read; overlapped may be null for a blocking call.
     /// </summary>
     [System.Runtime.InteropServices.DllImport("SiUSBXp.dll", EntryPoint = "SI_Read", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static unsafe extern int SI_Read(
-      void* p0,
-      void* p1,
-      uint p2,
-      uint* p3,
-      _OVERLAPPED* p4);
+      void* handle,
+      void* buffer,
+      uint bytes_to_read,
+      uint* bytes_read,
+      System.Threading.NativeOverlapped* overlapped);
     
     /// <summary>
-    /// Writes p2 bytes from p1 and stores the count written in p3; a count lower than p2 means a
-    /// partial write.
+    /// Writes bytes_to_write bytes from buffer and stores the count written in bytes_written; a
+    /// count lower than bytes_to_write means a partial write.
     /// </summary>
     [System.Runtime.InteropServices.DllImport("SiUSBXp.dll", EntryPoint = "SI_Write", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static unsafe extern int SI_Write(
-      void* p0,
-      void* p1,
-      uint p2,
-      uint* p3,
-      _OVERLAPPED* p4);
+      void* handle,
+      void* buffer,
+      uint bytes_to_write,
+      uint* bytes_written,
+      System.Threading.NativeOverlapped* overlapped);
     
     /// <summary>
-    /// Copies the product string of device number p0 into the p2-byte buffer p1.
+    /// Copies the product string of device number device_number into the length-byte buffer.
     /// </summary>
     [System.Runtime.InteropServices.DllImport("SiUSBXp.dll", EntryPoint = "SI_GetProductString", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    public static unsafe extern int SI_GetProductString(uint p0, void* p1, uint p2);
+    public static unsafe extern int SI_GetProductString(uint device_number, void* buffer, uint length);
 
     /// <summary>
     /// Stores how many matching devices are attached; device numbers passed to SI_Open range from
@@ -95,7 +94,7 @@ internal class Module1
     [System.Runtime.InteropServices.DllImport("SiUSBXp.dll", EntryPoint = "SI_GetNumDevices", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    public static unsafe extern int SI_GetNumDevices(uint* p0);
+    public static unsafe extern int SI_GetNumDevices(uint* num_devices);
 
     /// <summary>
     /// Windows Forms requires a single-threaded apartment on the UI thread.
@@ -103,8 +102,6 @@ internal class Module1
     [System.STAThread]
     internal static int Main(string[] args)
     {
-        int nRetVal = 0;
-
         //Minimum requirement to use Visual Styles and visual features of forms
         Application.EnableVisualStyles();
         // Must run before any form is created, otherwise it throws.
@@ -112,10 +109,7 @@ internal class Module1
 
         //Start message loop
         Application.Run(new USBConfigurationForm());
-            
-        //Return
-        nRetVal = 0;
 
-        return nRetVal;
+        return 0;
     }
 }
