@@ -111,13 +111,8 @@ internal class C_Aircraftpackparameters
                     aircraft_params.startup_volume = Convert.ToByte(param.read(58, error));
                     aircraft_params.sv = param.read(50, error);
 
-                    decimal temp;
-                    decimal voltage;
-
                     byte raw_data = Convert.ToByte(param.read(61, error));
-                    temp = (decimal)calibration;
-                    voltage = Convert.ToDecimal(raw_data) / temp;
-                    aircraft_params.batt_voltage = voltage;
+                    aircraft_params.batt_voltage = Convert.ToDecimal(raw_data) / calibration;
 
                     aircraft_params.rssi = Convert.ToByte(param.read(60, error));
                 }
@@ -149,28 +144,20 @@ internal class C_Aircraftpackparameters
         {
 			if (param.GetProductID(error) == "eab1")
             {
-                byte temp1;
-                byte temp2;
-                short temp;
-
                 // The ID is sent with a dot: 7 becomes "0.7" and 123 becomes "12.3". A negative ID
                 // under 100 gives "0.-5".
                 if (aircraft_params.id <= 99)
                 {
-                    temp = aircraft_params.id;
-                    param.write(52, "0." + temp.ToString(), error);
+                    param.write(52, "0." + aircraft_params.id.ToString(), error);
                 }
                 else
                 {
-                    temp = aircraft_params.id;
-                    param.write(52, temp.ToString().Insert(2, "."), error);
+                    param.write(52, aircraft_params.id.ToString().Insert(2, "."), error);
                 }
 
-                temp2 = aircraft_params.rf_power;
-                param.write(55, temp2.ToString(), error);
+                param.write(55, aircraft_params.rf_power.ToString(), error);
 
-                temp1 = aircraft_params.startup_volume;
-                param.write(58, temp1.ToString(), error);
+                param.write(58, aircraft_params.startup_volume.ToString(), error);
 
                 // Sent last so that it follows the three parameter writes.
                 param.command(70, "1", error);

@@ -1,6 +1,3 @@
-using System;
-using System.Text;
-
 /*
 * ACCESSORS (identifiers)
 * Write accessor : read_params
@@ -58,30 +55,30 @@ class C_Bodypackparameters
       }
    public void save_to_file(string filename,Body_cfg_params body_params,Errortype error)
       {
-      XmlTextWriter inputFile=null;
+      XmlTextWriter outputFile=null;
       if(error.status==false)
          try
             {
-               inputFile = new XmlTextWriter(filename, Encoding.UTF8);
-               inputFile.WriteStartDocument();
+               outputFile = new XmlTextWriter(filename, Encoding.UTF8);
+               outputFile.WriteStartDocument();
                // These line breaks only make the file easier to read, since loading ignores
                // whitespace.
-               inputFile.WriteWhitespace("\r\n");
-               inputFile.WriteStartElement("Body_Parameters");
-               inputFile.WriteWhitespace("\r\n");
-               inputFile.WriteElementString("Unique_ID", Convert.ToString(body_params.id));
-               inputFile.WriteWhitespace("\r\n");
-               inputFile.WriteElementString("RF_Power", Convert.ToString(body_params.rf_power));
-               inputFile.WriteWhitespace("\r\n");
-               inputFile.WriteElementString("Startup_Volume", Convert.ToString(body_params.startup_volume));
-               inputFile.WriteWhitespace("\r\n");
-               inputFile.WriteElementString("Side_Tone", Convert.ToString(body_params.side_tone));
-               inputFile.WriteWhitespace("\r\n");
-               inputFile.WriteElementString("Mic_Sensitivity", Convert.ToString(body_params.mic_sensitivity));
-               inputFile.WriteWhitespace("\r\n");
-               inputFile.WriteEndElement();
-               inputFile.WriteEndDocument();
-            inputFile.Close();
+               outputFile.WriteWhitespace("\r\n");
+               outputFile.WriteStartElement("Body_Parameters");
+               outputFile.WriteWhitespace("\r\n");
+               outputFile.WriteElementString("Unique_ID", Convert.ToString(body_params.id));
+               outputFile.WriteWhitespace("\r\n");
+               outputFile.WriteElementString("RF_Power", Convert.ToString(body_params.rf_power));
+               outputFile.WriteWhitespace("\r\n");
+               outputFile.WriteElementString("Startup_Volume", Convert.ToString(body_params.startup_volume));
+               outputFile.WriteWhitespace("\r\n");
+               outputFile.WriteElementString("Side_Tone", Convert.ToString(body_params.side_tone));
+               outputFile.WriteWhitespace("\r\n");
+               outputFile.WriteElementString("Mic_Sensitivity", Convert.ToString(body_params.mic_sensitivity));
+               outputFile.WriteWhitespace("\r\n");
+               outputFile.WriteEndElement();
+               outputFile.WriteEndDocument();
+            outputFile.Close();
             }
          catch (System.Exception)
             {
@@ -91,7 +88,7 @@ class C_Bodypackparameters
       }
    public void read_params(ushort device_index,Body_cfg_params body_params,Errortype error)
       {
-      int max_charge_level = 10;
+      int calibration = 10;
       param = new CParameter(device_index);
       // A device whose product ID is not "eab0" is rejected before any parameter is read.
       if(error.status==false)
@@ -107,9 +104,9 @@ class C_Bodypackparameters
                body_params.mic_sensitivity = Convert.ToByte(param.read(56, error));
                body_params.side_tone = Convert.ToByte(param.read(57, error));
                body_params.sv = param.read(50, error); // software version
-               byte rw_batt_voltage = Convert.ToByte(param.read(61, error));
+               byte raw_batt_voltage = Convert.ToByte(param.read(61, error));
                // The raw reading is divided by 10, so 37 becomes 3.7.
-               body_params.batt_voltage = Convert.ToDecimal(rw_batt_voltage) / (decimal)max_charge_level;
+               body_params.batt_voltage = Convert.ToDecimal(raw_batt_voltage) / calibration;
                body_params.rssi = Convert.ToByte(param.read(60, error));
                // Each version character minus 48 (the code of '0') gives its digit, so "123"
                // becomes 123.
