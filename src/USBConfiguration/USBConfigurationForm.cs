@@ -163,31 +163,26 @@ public partial class USBConfigurationForm
 	private void StoreBodyToGUI(Body_cfg_params body_params)
 	{
 		NumericUpDown ID = this.IDnumericUpDown1;
-			decimal id = (decimal)body_params.id;
-			ID.Value = id;
+			ID.Value = body_params.id;
 		
 		NumericUpDown rf_power = this.yRF_PowerNumericUpDown;
-			decimal rf_p = (decimal)body_params.rf_power;
-			rf_power.Value = rf_p;
+			rf_power.Value = body_params.rf_power;
 
 		NumericUpDown mic = this.yMIC_SensitivityNumericUpDown;
-			decimal mic_s = (decimal)body_params.mic_sensitivity;
-			mic.Value = mic_s;
+			mic.Value = body_params.mic_sensitivity;
 
 		NumericUpDown side = this.ySide_ToneNumericUpDown;
 		    // The side-tone spinner runs from -24 to 0, so the stored value is negated for
 		    // display: a stored 12 shows as -12.
-		    decimal side_t = (decimal)(body_params.side_tone * -1);	
-			side.Value = side_t;
+			side.Value = body_params.side_tone * -1;
 
 		NumericUpDown vol = this.yStartup_VolumeNumericUpDown;
-			decimal volume = (decimal)body_params.startup_volume;
-			vol.Value = volume;
+			vol.Value = body_params.startup_volume;
 
 		ComboBox ptt = this.yPTT_SelComboBox1;
 		// A ptt_sel above 1 throws here, since the combo box holds only two entries. The info
 		// labels below are then not updated.
-		ptt.SelectedIndex = (int)body_params.ptt_sel;
+		ptt.SelectedIndex = body_params.ptt_sel;
 
 		
 		try
@@ -202,8 +197,7 @@ public partial class USBConfigurationForm
 			batt.Text = body_params.batt_voltage.ToString() + " V";
 
 			Label rssi = this.bv_RSSIlabel1;
-			byte r = body_params.rssi;
-			rssi.Text = r.ToString();
+			rssi.Text = body_params.rssi.ToString();
 		} 
 		catch (Exception)
 		{}
@@ -213,35 +207,27 @@ public partial class USBConfigurationForm
 	// copy the body data from GUI input
 	private void LoadBodyFromGUI(Body_cfg_params body_params)
 	{
-		int xxx = -1;
-
 		NumericUpDown ID = this.IDnumericUpDown1;	
-		decimal id = ID.Value;
 		// The ID spinner allows 0..9999, which always fits in Int16, so this conversion cannot
 		// overflow.
-		body_params.id = Convert.ToInt16(id);
+		body_params.id = Convert.ToInt16(ID.Value);
 		
 		NumericUpDown rf_power = this.yRF_PowerNumericUpDown;
-		decimal rf_p = rf_power.Value;
 		// RF power is limited to 0..127 and mic sensitivity to 0..15 by the spinners, so these
 		// byte conversions stay in range.
-		body_params.rf_power = Convert.ToByte(rf_p);
+		body_params.rf_power = Convert.ToByte(rf_power.Value);
 
 		NumericUpDown mic = this.yMIC_SensitivityNumericUpDown;
-		decimal mic_s = mic.Value;
-		body_params.mic_sensitivity = Convert.ToByte(mic_s);
+		body_params.mic_sensitivity = Convert.ToByte(mic.Value);
 
 		NumericUpDown side = this.ySide_ToneNumericUpDown;
-		decimal xx = (decimal)xxx;
 		// Multiplying by -1 turns the spinner's -24..0 range back into the 0..24 value the unit
 		// stores; -12 becomes 12. Convert.ToByte would throw on a negative, so this sign flip must
 		// stay.
-		decimal side_t = side.Value * xx;	
-		body_params.side_tone = Convert.ToByte(side_t);
+		body_params.side_tone = Convert.ToByte(side.Value * -1);
 
 		NumericUpDown vol = this.yStartup_VolumeNumericUpDown;
-		decimal volume = vol.Value;
-		body_params.startup_volume = Convert.ToByte(volume);
+		body_params.startup_volume = Convert.ToByte(vol.Value);
 
 
 		ComboBox ptt = this.yPTT_SelComboBox1;
@@ -365,14 +351,12 @@ public partial class USBConfigurationForm
     /// A spinner cleared to empty text is reset to 0 when it loses focus, so its value and its text
     /// agree again.
     /// </summary>
-    private void bRFPowerNumericUpDown_Validating(object sender, System.ComponentModel.CancelEventArgs e)
+    private void NumericUpDown_Validating(object sender, System.ComponentModel.CancelEventArgs e)
     {
-        int Null = 0;
         if ((sender as NumericUpDown).Text == "")
         {
             (sender as NumericUpDown).Text = "0";
-            decimal Null2 = (decimal)Null;
-            (sender as NumericUpDown).Value = Null2;
+            (sender as NumericUpDown).Value = 0;
             (sender as NumericUpDown).Update();
         }
     }
@@ -380,16 +364,13 @@ public partial class USBConfigurationForm
 	private void StoreAirpackToGUI(Aircraft_cfg_params aircraft_params)
 	{
 		NumericUpDown ID = this.aIDnumericUpDown1;
-		decimal id = (decimal)aircraft_params.id;
-		ID.Value = id;
+		ID.Value = aircraft_params.id;
 		
 		NumericUpDown rf_power = this.aRF_PowerNumericUpDown;
-		decimal rf_p = (decimal)aircraft_params.rf_power;
-		rf_power.Value = rf_p;
+		rf_power.Value = aircraft_params.rf_power;
 
 		NumericUpDown volume = this.aStartup_VolumeNumericUpDown;
-        decimal vol = (decimal)aircraft_params.startup_volume;
-		volume.Value=vol;
+		volume.Value = aircraft_params.startup_volume;
 		
 		try {
             Label sv = this.Av_SVlabel4;
@@ -401,8 +382,7 @@ public partial class USBConfigurationForm
             batt.Text = aircraft_params.batt_voltage.ToString() + " V";
 
             Label rssi = this.av_RSSIlabel1;
-            byte r = aircraft_params.rssi;
-            rssi.Text = r.ToString();
+            rssi.Text = aircraft_params.rssi.ToString();
         }
         catch (Exception)
         { }
@@ -413,16 +393,13 @@ public partial class USBConfigurationForm
 	private void LoadAirpackFromGUI(Aircraft_cfg_params aircraft_params)
 	{
 		NumericUpDown ID = this.aIDnumericUpDown1;
-		decimal id = ID.Value;
-		aircraft_params.id = Convert.ToInt16(id);
+		aircraft_params.id = Convert.ToInt16(ID.Value);
 		
 		NumericUpDown rf_power = this.aRF_PowerNumericUpDown;
-		decimal rf_p = rf_power.Value;
-		aircraft_params.rf_power = Convert.ToByte(rf_p);
+		aircraft_params.rf_power = Convert.ToByte(rf_power.Value);
 
 		NumericUpDown volume = this.aStartup_VolumeNumericUpDown;
-		decimal vol = volume.Value;
-		aircraft_params.startup_volume = Convert.ToByte(vol); 
+		aircraft_params.startup_volume = Convert.ToByte(volume.Value);
 
 	}
     

@@ -86,9 +86,7 @@ namespace USBConfiguration
                 {
                     if (components != null)
                     {
-                        System.IDisposable tempVar = components;
-                        if (tempVar != null)
-                            tempVar.Dispose();
+                        components.Dispose();
                     }
                 }
                 finally
@@ -359,7 +357,7 @@ namespace USBConfiguration
             yMIC_SensitivityNumericUpDown.Name = "yMIC_SensitivityNumericUpDown";
             yMIC_SensitivityNumericUpDown.Size = new System.Drawing.Size(100, 20);
             yMIC_SensitivityNumericUpDown.TabIndex = 21;
-            yMIC_SensitivityNumericUpDown.Validating += bRFPowerNumericUpDown_Validating;
+            yMIC_SensitivityNumericUpDown.Validating += NumericUpDown_Validating;
             //
             //yMIC_SensitivityLabel
             //
@@ -381,7 +379,7 @@ namespace USBConfiguration
             yStartup_VolumeNumericUpDown.Name = "yStartup_VolumeNumericUpDown";
             yStartup_VolumeNumericUpDown.Size = new System.Drawing.Size(100, 20);
             yStartup_VolumeNumericUpDown.TabIndex = 21;
-            yStartup_VolumeNumericUpDown.Validating += bRFPowerNumericUpDown_Validating;
+            yStartup_VolumeNumericUpDown.Validating += NumericUpDown_Validating;
             //
             //ySide_ToneNumericUpDown
             //
@@ -399,7 +397,7 @@ namespace USBConfiguration
             ySide_ToneNumericUpDown.Name = "ySide_ToneNumericUpDown";
             ySide_ToneNumericUpDown.Size = new System.Drawing.Size(100, 20);
             ySide_ToneNumericUpDown.TabIndex = 21;
-            ySide_ToneNumericUpDown.Validating += bRFPowerNumericUpDown_Validating;
+            ySide_ToneNumericUpDown.Validating += NumericUpDown_Validating;
             //
             //IDnumericUpDown1
             //
@@ -434,7 +432,7 @@ namespace USBConfiguration
             yRF_PowerNumericUpDown.Name = "yRF_PowerNumericUpDown";
             yRF_PowerNumericUpDown.Size = new System.Drawing.Size(100, 20);
             yRF_PowerNumericUpDown.TabIndex = 21;
-            yRF_PowerNumericUpDown.Validating += bRFPowerNumericUpDown_Validating;
+            yRF_PowerNumericUpDown.Validating += NumericUpDown_Validating;
             //
             //yStartup_VolumeLabel
             //
@@ -574,7 +572,7 @@ namespace USBConfiguration
             aStartup_VolumeNumericUpDown.Name = "aStartup_VolumeNumericUpDown";
             aStartup_VolumeNumericUpDown.Size = new System.Drawing.Size(100, 20);
             aStartup_VolumeNumericUpDown.TabIndex = 21;
-            aStartup_VolumeNumericUpDown.Validating += bRFPowerNumericUpDown_Validating;
+            aStartup_VolumeNumericUpDown.Validating += NumericUpDown_Validating;
             //
             //aStartup_VolumeLabel
             //
@@ -609,7 +607,7 @@ namespace USBConfiguration
             aRF_PowerNumericUpDown.Name = "aRF_PowerNumericUpDown";
             aRF_PowerNumericUpDown.Size = new System.Drawing.Size(100, 20);
             aRF_PowerNumericUpDown.TabIndex = 21;
-            aRF_PowerNumericUpDown.Validating += bRFPowerNumericUpDown_Validating;
+            aRF_PowerNumericUpDown.Validating += NumericUpDown_Validating;
             //
             //aRF_PowerLabel
             //
