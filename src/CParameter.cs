@@ -13,13 +13,13 @@ internal class CParameter
         byte crc = 0;
 
         /* Count CRC */
-        for (i = 0; i < length; i++) crc += (byte)buff[i];
+        for (i = 0; i < length; i++) crc += buff[i];
 
         return (crc);
 
     }
 
-    unsafe public CParameter(ushort fdevice_index)
+    public CParameter(ushort fdevice_index)
     {
         this.fdevice_index = fdevice_index;
     }
@@ -113,4 +113,4 @@ internal class CParameter
         }
         return "";
     }
-};
+}

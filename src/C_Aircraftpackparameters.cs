@@ -172,4 +172,4 @@ internal class C_Aircraftpackparameters
     }
 
 
-};
+}
